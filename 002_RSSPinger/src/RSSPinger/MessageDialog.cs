@@ -1,0 +1,6 @@
+namespace RSSPinger {
+    using System.Windows.Forms;
+
+    public partial class MessageDialog : Form {
+    }
+}
