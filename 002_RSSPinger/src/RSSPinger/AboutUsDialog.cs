@@ -49,6 +49,11 @@ namespace RSSPinger
 			Globals.GoToPage("http://product-home.example");
 		}
 
+		private void OnClickDeveloperHomePage(object sender, EventArgs e)
+		{
+			Globals.GoToPage("http://www.vendor.example");
+		}
+
 		private void OnClickEmailUs(object sender, EventArgs e)
 		{
 			Globals.DoShellCommand("mailto:support@vendor.example");

@@ -9,6 +9,7 @@ using System.Threading;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
+using System.Xml;
 using System.Collections.Generic;
 
 using ES.Controls;
@@ -287,7 +288,8 @@ namespace RSSPinger
 
 			int retValue = itemsCount 
 				- m_SuccessCount 
-				+ m_WorningsCount;
+				- m_ErrorsCount 
+				- m_WorningsCount;
 
 			return retValue;
 		}
@@ -430,6 +432,57 @@ namespace RSSPinger
 			// Enable controls
 			EnableControls(true);
 		}
+
+		private void InitializePingInfo()
+		{
+			RSSUrlInfo rssUrlInfo = null;
+			string error = null;
+			string url = textBoxFeeds.Text;
+
+			APIHelpers.SendMsg(this, PROGRESSBAR_MARQUEE_VISIBLE_TRUE);
+			try
+			{
+				// Read the feed's channel
+				XmlDocument document = new XmlDocument();
+				using (WebResponse webResponse = WebRequest.Create(url).GetResponse())
+				{
+					document.Load(webResponse.GetResponseStream());
+				}
+
+				XmlNode channel = document.SelectSingleNode("//*[local-name()='channel']");
+				if (channel == null)
+				{
+					throw new XmlException(LangDic.GetText("str_NotRSSFeed"));
+				}
+
+				string link = GetNodeText(channel, "link");
+				rssUrlInfo = new RSSUrlInfo(url, GetNodeText(channel, "title"), ValidateUrl(link) ? link : GetDomain(url), 
+					GetNodeText(channel, "description"), GetNodeText(channel, "category"), String.Empty, String.Empty);
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+			}
+			APIHelpers.SendMsg(this, PROGRESSBAR_MARQUEE_VISIBLE_FALSE);
+
+			// Ask for the feed's info on the window's thread
+			Invoke(new MethodInvoker(delegate
+			{
+				if (rssUrlInfo == null)
+				{
+					MessageDialog.Show(LangDic.GetText("str_CanNotReadFeed") + Environment.NewLine + error, EMessageType.OK, EMessageImage.Worning, this);
+					return;
+				}
+
+				m_RSSUrlInfoDialog = new RSSUrlInfoDialog(rssUrlInfo.Url, rssUrlInfo.SiteUrl, rssUrlInfo.Description, rssUrlInfo.Title, 
+					rssUrlInfo.Category, rssUrlInfo.Name, rssUrlInfo.Mail);
+				if (m_RSSUrlInfoDialog.ShowDialog(this) == DialogResult.OK)
+				{
+					SaveUrlAndUrlInfo(new RSSUrlInfo(m_RSSUrlInfoDialog.Url, m_RSSUrlInfoDialog.Title, m_RSSUrlInfoDialog.SiteUrl, m_RSSUrlInfoDialog.Description, 
+						m_RSSUrlInfoDialog.Category, m_RSSUrlInfoDialog.Name, m_RSSUrlInfoDialog.EMail));
+				}
+			}));
+		}
 		#endregion
 
 		#region Validates and exist methodes
@@ -487,6 +540,13 @@ namespace RSSPinger
 			string domain = "http://" + uri.Host;
 
 			return domain;
+		}
+
+		private string GetNodeText(XmlNode node, string name)
+		{
+			XmlNode child = node.SelectSingleNode("*[local-name()='" + name + "']");
+
+			return (child == null) ? String.Empty : child.InnerText.Trim();
 		}
 
 		private void SaveUrlAndUrlInfo(RSSUrlInfo rssUrlInfo)
@@ -589,7 +649,17 @@ namespace RSSPinger
 			}
 		}
 		
+		private void PingGETServer(PingInfo pingInfo, int index)
+		{
+			PingHttpServer(pingInfo, index, "GET");
+		}
+
 		private void PingPOSTServer(PingInfo pingInfo, int index)
+		{
+			PingHttpServer(pingInfo, index, "POST");
+		}
+
+		private void PingHttpServer(PingInfo pingInfo, int index, string method)
 		{
 			Stream requestStream = null;
 			WebResponse webResponse = null;
@@ -607,18 +677,21 @@ namespace RSSPinger
 
 			try
 			{
-				// Data to be sent				
-				webRequest = WebRequest.Create(pingInfo.PingUrl);				
-				webRequest.Method = "POST";
-				webRequest.ContentType = "application/x-www-form-urlencoded";
-				postdata = Encoding.UTF8.GetBytes(FormatParameters(pingInfo));
-
-				requestStream = webRequest.GetRequestStream();
-				requestStream.Write(postdata, 0, postdata.Length);
-
-				if (requestStream != null)
+				// Data to be sent: the query of a GET, the body of a POST
+				webRequest = WebRequest.Create((method == "GET") ? pingInfo.PingUrl + "?" + FormatParameters(pingInfo) : pingInfo.PingUrl);
+				webRequest.Method = method;
+				if (method == "POST")
 				{
-					requestStream.Close();
+					webRequest.ContentType = "application/x-www-form-urlencoded";
+					postdata = Encoding.UTF8.GetBytes(FormatParameters(pingInfo));
+
+					requestStream = webRequest.GetRequestStream();
+					requestStream.Write(postdata, 0, postdata.Length);
+
+					if (requestStream != null)
+					{
+						requestStream.Close();
+					}
 				}
 
 				webResponse = webRequest.GetResponse();
@@ -1239,6 +1312,54 @@ namespace RSSPinger
 		#endregion
 
 		#region View handler
+		private void OnLoad(object sender, System.EventArgs e)
+		{
+			// Services: name, URL, variables, success regex and group, type, must parse, error regex
+			m_PingInfoStruct = new List<PingInfo>();
+			foreach (string line in File.ReadAllLines(Globals.GetPath("PingServices.txt")))
+			{
+				if (line.Length == 0 || line.StartsWith("#"))
+				{
+					continue;
+				}
+
+				string[] fields = line.Split('\t');
+				m_PingInfoStruct.Add(new PingInfo(fields[0], fields[1], fields[2], new Regex(fields[3]), Int32.Parse(fields[4]), 
+					Int32.Parse(fields[5]), fields[6] == "1", new Regex(fields[7])));
+
+				ListViewItem item = new ListViewItem(fields[0]);
+				item.Checked = true;
+				item.SubItems.Add(String.Empty);
+				listView.Items.Add(item);
+			}
+			OnItemCheckedListViewServices(listView, null);
+
+			// Feeds: a sub key for each
+			DataKey dataKey = Settings.RootKey.GetSubKey("UrlsListInfo");
+			if (dataKey != null)
+			{
+				foreach (string url in dataKey.SubKeyNames)
+				{
+					SaveUrlAndUrlInfo(LoadUrlAndUrlInfo(dataKey.GetSubKey(url)));
+				}
+			}
+		}
+
+		private void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		{
+			DataKey dataKey = new DataKey();
+
+			// Stop the ping
+			m_Working = false;
+
+			for (int i = 0; i < listViewUrls.Items.Count; i++)
+			{
+				dataKey.SetSubKey(listViewUrls.Items[i].Text, listViewUrls.Items[i].Tag as DataKey);
+			}
+			Settings.RootKey.SetSubKey("UrlsListInfo", dataKey);
+			Settings.Save();
+		}
+
 		private void OnClickStart(object sender, System.EventArgs e)
 		{
 			Thread thread = null;
