@@ -1603,6 +1603,9 @@ namespace RSSPinger
 				}
 				m_UpdateList = false;
 				listView.EndUpdate();
+
+				// Count them once, in the group's title
+				OnItemCheckedListViewServices(listView, null);
 			}
 		}
 
