@@ -45,10 +45,17 @@ namespace RSSPinger
 			DoShellCommand(url);
 		}
 
-		// Open a page, a mailto: or a program the way the system opens it
+		// Open a page, a mailto: or a program the way the system opens it: on Unix, a page or a mailto: through xdg-open
 		public static void DoShellCommand(string command)
 		{
-			Process.Start(command);
+			if (Environment.OSVersion.Platform == PlatformID.Unix && !File.Exists(command))
+			{
+				Process.Start(new ProcessStartInfo("xdg-open", command) { UseShellExecute = false });
+			}
+			else
+			{
+				Process.Start(command);
+			}
 		}
 	}
 }
