@@ -1387,6 +1387,7 @@ namespace RSSPinger
 
 				// Start new thread
 				thread = new Thread (new ThreadStart(this.PingProcess));
+				thread.IsBackground = true;
 			
 				// Disable controls
 				EnableControls(false);
