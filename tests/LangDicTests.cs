@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using NUnit.Framework;
 using BELVOVEX.NET;
@@ -32,7 +33,12 @@ namespace RSSPinger.Tests
 			Assert.AreEqual("Add", LangDic.GetText("buttonAdd"));
 			Assert.AreEqual("en", LangDic.LanguageExt);
 
-			LangDic.LanguageIndex = 1;
+			// A file that may only be read, as one open elsewhere for reading
+			using (new FileStream(Globals.GetPath("Language.lngp"), FileMode.Open, FileAccess.Read, FileShare.Read))
+			{
+				LangDic.FileName = Globals.GetPath("Language.lngp");
+				LangDic.LanguageIndex = 1;
+			}
 			Assert.AreEqual("Русский", LangDic.Language);
 
 			ComboBox comboBox = new ComboBox();

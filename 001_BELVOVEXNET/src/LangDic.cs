@@ -68,33 +68,38 @@ namespace BELVOVEX.NET
                 m_LangHeaders.Clear();
 
                 // Filename
-                FileStream mainFileStream = new FileStream(value, FileMode.Open);
+                FileStream mainFileStream = new FileStream(value, FileMode.Open, FileAccess.Read);
 
                 // Create the header reader
                 headerReader = new BinaryReader(mainFileStream);
 
-                // Read some values
-                uint ver = headerReader.ReadUInt32();
-                uint startPos = headerReader.ReadUInt32();
-                uint pad1 = headerReader.ReadUInt32();
-                uint itemCount = headerReader.ReadUInt32();
-                m_ItemCount = itemCount;
-                string name = headerReader.ReadString();
-                uint num = 0;
-
-                // Read in the language headers
-                while (num < 2)
+                try
                 {
-                    // Read in each language header
-                    m_LangHeaders.Add(new LangHeader(headerReader));
-                    num++;
+                    // Read some values
+                    uint ver = headerReader.ReadUInt32();
+                    uint startPos = headerReader.ReadUInt32();
+                    uint pad1 = headerReader.ReadUInt32();
+                    uint itemCount = headerReader.ReadUInt32();
+                    m_ItemCount = itemCount;
+                    string name = headerReader.ReadString();
+                    uint num = 0;
+
+                    // Read in the language headers
+                    while (num < 2)
+                    {
+                        // Read in each language header
+                        m_LangHeaders.Add(new LangHeader(headerReader));
+                        num++;
+                    }
                 }
+                finally
+                {
+                    // Close the header reader
+                    headerReader.Close();
 
-                // Close the header reader
-                headerReader.Close();
-
-                // Close the main file stream
-                mainFileStream.Close();
+                    // Close the main file stream
+                    mainFileStream.Close();
+                }
 
                 // Set the filename
                 m_FileName = value;
@@ -157,103 +162,42 @@ namespace BELVOVEX.NET
                 langExt = m_LangHeaders[value].LanguageExt;
 
                 // Create a filestream
-                langFileStream = new FileStream(m_FileName, FileMode.Open);
+                langFileStream = new FileStream(m_FileName, FileMode.Open, FileAccess.Read);
 
                 // Create a reader
                 langReader = new BinaryReader(langFileStream);
 
-                // Seek ahead
-                langFileStream.Seek(langPos, SeekOrigin.Begin);
-
-                // Replace the old main dictionary
-                m_MainDic = new Dictionary<string, StringDictionary>();
-
-                // Check if the default dictionary needs to be refreshed
-                bool refreshDefault = (m_DefaultDic == null ? true : false);
-
-                // Is the language ext en?
-                bool isEN = false;
-                if (refreshDefault && langExt.Equals("en"))
+                try
                 {
-                    isEN = true;
-                }
-
-                // Start reading in the properties
-                uint itemCount = 0;
-                while (itemCount < m_ItemCount)
-                {
-                    // Get the control
-                    strMain = langReader.ReadString();
-
-                    // Create a new StringDictionary
-                    sdMain = new StringDictionary();
-
-                    // Get the number of subItems
-                    uint itemSubCount;
-                    itemSubCount = langReader.ReadUInt32();
-
-                    // Loop this many times
-                    uint subCount = 0;
-                    while (subCount < itemSubCount)
-                    {
-                        // Get the key
-                        strSub = langReader.ReadString();
-
-                        // Read the value
-                        strLanguage = langReader.ReadString();
-
-                        // Add the sub to the items dictionary
-                        sdMain[strSub] = strLanguage;
-                        subCount++;
-                    }
-
-                    // We want to set this item in the main dictionary
-                    m_MainDic.Add(strMain, sdMain);
-                    itemCount++;
-                }
-
-                // If this is the default language, set the default
-                if (isEN)
-                {
-                    // Set the default dictionary
-                    m_DefaultDic = m_MainDic;
-                }
-                else if (refreshDefault)
-                {
-                    // We want to try to load the default dictionary before the string dictionaries
-
-                    // Loop through languages
-                    int defaultLanguage = 0;
-                    for (int langCount = 0; langCount < m_LangHeaders.Count; langCount++)
-                    {
-                        if (m_LangHeaders[langCount].LanguageExt.Equals("en"))
-                        {
-                            defaultLanguage = langCount;
-                            break;
-                        }
-                    }
-
-                    // Get the new position
-                    uint newPos = m_LangHeaders[defaultLanguage].m_Position;
-
-                    // Create a new default dictionary
-                    m_DefaultDic = new Dictionary<string, StringDictionary>();
-
                     // Seek ahead
-                    langFileStream.Seek(newPos, SeekOrigin.Begin);
+                    langFileStream.Seek(langPos, SeekOrigin.Begin);
+
+                    // Replace the old main dictionary
+                    m_MainDic = new Dictionary<string, StringDictionary>();
+
+                    // Check if the default dictionary needs to be refreshed
+                    bool refreshDefault = (m_DefaultDic == null ? true : false);
+
+                    // Is the language ext en?
+                    bool isEN = false;
+                    if (refreshDefault && langExt.Equals("en"))
+                    {
+                        isEN = true;
+                    }
 
                     // Start reading in the properties
-                    uint itemDefaultCount = 0;
-                    while (itemDefaultCount < m_ItemCount)
+                    uint itemCount = 0;
+                    while (itemCount < m_ItemCount)
                     {
                         // Get the control
                         strMain = langReader.ReadString();
 
                         // Create a new StringDictionary
-                        StringDictionary sdDefault = new StringDictionary();
+                        sdMain = new StringDictionary();
 
                         // Get the number of subItems
-                        uint itemSubCount = langReader.ReadUInt32();
+                        uint itemSubCount;
+                        itemSubCount = langReader.ReadUInt32();
 
                         // Loop this many times
                         uint subCount = 0;
@@ -266,21 +210,87 @@ namespace BELVOVEX.NET
                             strLanguage = langReader.ReadString();
 
                             // Add the sub to the items dictionary
-                            sdDefault[strSub] = strLanguage;
+                            sdMain[strSub] = strLanguage;
                             subCount++;
                         }
 
                         // We want to set this item in the main dictionary
-                        m_DefaultDic.Add(strMain, sdDefault);
-                        itemDefaultCount++;
+                        m_MainDic.Add(strMain, sdMain);
+                        itemCount++;
+                    }
+
+                    // If this is the default language, set the default
+                    if (isEN)
+                    {
+                        // Set the default dictionary
+                        m_DefaultDic = m_MainDic;
+                    }
+                    else if (refreshDefault)
+                    {
+                        // We want to try to load the default dictionary before the string dictionaries
+
+                        // Loop through languages
+                        int defaultLanguage = 0;
+                        for (int langCount = 0; langCount < m_LangHeaders.Count; langCount++)
+                        {
+                            if (m_LangHeaders[langCount].LanguageExt.Equals("en"))
+                            {
+                                defaultLanguage = langCount;
+                                break;
+                            }
+                        }
+
+                        // Get the new position
+                        uint newPos = m_LangHeaders[defaultLanguage].m_Position;
+
+                        // Create a new default dictionary
+                        m_DefaultDic = new Dictionary<string, StringDictionary>();
+
+                        // Seek ahead
+                        langFileStream.Seek(newPos, SeekOrigin.Begin);
+
+                        // Start reading in the properties
+                        uint itemDefaultCount = 0;
+                        while (itemDefaultCount < m_ItemCount)
+                        {
+                            // Get the control
+                            strMain = langReader.ReadString();
+
+                            // Create a new StringDictionary
+                            StringDictionary sdDefault = new StringDictionary();
+
+                            // Get the number of subItems
+                            uint itemSubCount = langReader.ReadUInt32();
+
+                            // Loop this many times
+                            uint subCount = 0;
+                            while (subCount < itemSubCount)
+                            {
+                                // Get the key
+                                strSub = langReader.ReadString();
+
+                                // Read the value
+                                strLanguage = langReader.ReadString();
+
+                                // Add the sub to the items dictionary
+                                sdDefault[strSub] = strLanguage;
+                                subCount++;
+                            }
+
+                            // We want to set this item in the main dictionary
+                            m_DefaultDic.Add(strMain, sdDefault);
+                            itemDefaultCount++;
+                        }
                     }
                 }
+                finally
+                {
+                    // Close the reader
+                    langReader.Close();
 
-                // Close the reader
-                langReader.Close();
-
-                // Close the filestream
-                langFileStream.Close();
+                    // Close the filestream
+                    langFileStream.Close();
+                }
             }
         }
 
