@@ -18,6 +18,9 @@ namespace RSSPinger.Tests
 		public void StartServer()
 		{
 			Server = new TestServer();
+
+			// As a debugger does: a control touched from a thread other than the window's throws
+			Control.CheckForIllegalCrossThreadCalls = true;
 			File.WriteAllText(Globals.GetPath("PingServices.txt"),
 				"GET\t" + Server.Url + "get\turl=[url]&title=[title]\t(Thanks for the ping[^<]*)\t1\t0\t0\t\n" +
 				"XML-RPC\t" + Server.Url + "rpc-flerror\t\t.*\t0\t1\t0\t\n" +

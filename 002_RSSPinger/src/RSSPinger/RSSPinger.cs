@@ -334,20 +334,24 @@ namespace RSSPinger
 					// stop
 					if (m_Working == false)
 					{
-						labelStatus.Text = LangDic.GetText("str_PingStopedByUser");
+						// On the window's thread
+						Invoke(new MethodInvoker(delegate
+						{
+							labelStatus.Text = LangDic.GetText("str_PingStopedByUser");
 
-						// Today date
-						listViewUrls.Items[urlListId].SubItems[1].Text = 
-							DateTime.Now.ToString(TODAY_DATE_FORMAT);
+							// Today date
+							listViewUrls.Items[urlListId].SubItems[1].Text = 
+								DateTime.Now.ToString(TODAY_DATE_FORMAT);
 
-						listViewUrls.Items[urlListId].SubItems[2].Text = 
-							String.Format( LangDic.GetText("str_PingWasStopedByUser"), 
-							m_SuccessCount, 
-							m_ErrorsCount,
-							GetSkippedItemsCount());
+							listViewUrls.Items[urlListId].SubItems[2].Text = 
+								String.Format( LangDic.GetText("str_PingWasStopedByUser"), 
+								m_SuccessCount, 
+								m_ErrorsCount,
+								GetSkippedItemsCount());
 
-						// Enable controls
-						EnableControls(true);
+							// Enable controls
+							EnableControls(true);
+						}));
 			
 						return;
 					}
@@ -365,12 +369,16 @@ namespace RSSPinger
 							break;
 						}
 
-						labelStatus.Text = LangDic.GetText("str_GetRequestFrom") + listView.Items[i].Text;
+						// On the window's thread
+						Invoke(new MethodInvoker(delegate
+						{
+							labelStatus.Text = LangDic.GetText("str_GetRequestFrom") + listView.Items[i].Text;
 				
-						// scroll down
-						listView.BeginUpdate();
-						listView.Items[i].EnsureVisible();
-						listView.EndUpdate();
+							// scroll down
+							listView.BeginUpdate();
+							listView.Items[i].EnsureVisible();
+							listView.EndUpdate();
+						}));
 			
 						m_ProgressBarValue++;
 
@@ -391,20 +399,24 @@ namespace RSSPinger
 						// stop
 						if (m_Working == false) 
 						{
-							labelStatus.Text = LangDic.GetText("str_PingStopedByUser");
+							// On the window's thread
+							Invoke(new MethodInvoker(delegate
+							{
+								labelStatus.Text = LangDic.GetText("str_PingStopedByUser");
 
-							// Today date
-							listViewUrls.Items[urlListId].SubItems[1].Text = 
-								DateTime.Now.ToString(TODAY_DATE_FORMAT);
+								// Today date
+								listViewUrls.Items[urlListId].SubItems[1].Text = 
+									DateTime.Now.ToString(TODAY_DATE_FORMAT);
 			
-							listViewUrls.Items[urlListId].SubItems[2].Text = 
-								String.Format( LangDic.GetText("str_PingWasStopedByUser"), 
-								m_SuccessCount, 
-								m_ErrorsCount,
-								GetSkippedItemsCount());
+								listViewUrls.Items[urlListId].SubItems[2].Text = 
+									String.Format( LangDic.GetText("str_PingWasStopedByUser"), 
+									m_SuccessCount, 
+									m_ErrorsCount,
+									GetSkippedItemsCount());
 
-							// Enable controls
-							EnableControls(true);
+								// Enable controls
+								EnableControls(true);
+							}));
 			
 							return;
 						}
@@ -412,25 +424,29 @@ namespace RSSPinger
 					#endregion
 				}
 
-				// Today date
-				listViewUrls.Items[urlListId].SubItems[1].Text = 
-					DateTime.Now.ToString(TODAY_DATE_FORMAT);
+				// On the window's thread
+				Invoke(new MethodInvoker(delegate
+				{
+					// Today date
+					listViewUrls.Items[urlListId].SubItems[1].Text = 
+						DateTime.Now.ToString(TODAY_DATE_FORMAT);
 			
-				listViewUrls.Items[urlListId].SubItems[2].Text = 
-					String.Format( LangDic.GetText("str_PingReportText"), 
-					m_SuccessCount, 
-					m_ErrorsCount,
-					GetSkippedItemsCount());
+					listViewUrls.Items[urlListId].SubItems[2].Text = 
+						String.Format( LangDic.GetText("str_PingReportText"), 
+						m_SuccessCount, 
+						m_ErrorsCount,
+						GetSkippedItemsCount());
+				}));
 
 
 				System.Threading.Thread.Sleep(1000);
 
 				ResetStatistics();
-				ClearServerResponse();
+				Invoke(new MethodInvoker(ClearServerResponse));
 			}
 		
-			// Enable controls
-			EnableControls(true);
+			// Enable controls, on the window's thread
+			Invoke(new MethodInvoker(delegate { EnableControls(true); }));
 		}
 
 		private void InitializePingInfo()
@@ -625,25 +641,34 @@ namespace RSSPinger
 				RPCClient.SendRequest(pingInfo.PingUrl, m_RssUrlInfoList.Url, m_RssUrlInfoList.Title);
 				parsedResult = RPCClient.ParseXml(RPCClient.ResponcedXmlDocument);
 			
-				listView.BeginUpdate();
-				listView.Items[index].SubItems[1].Text = parsedResult;
-				listView.Items[index].UseItemStyleForSubItems = false;
-				Color ok = Color.Green;
-				listView.Items[index].SubItems[1].ForeColor = ok;
-				listView.Items[index].SubItems[1].Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, (byte)204);
-				listView.EndUpdate();
+				// On the window's thread
+				Invoke(new MethodInvoker(delegate
+				{
+					listView.BeginUpdate();
+					listView.Items[index].SubItems[1].Text = parsedResult;
+					listView.Items[index].UseItemStyleForSubItems = false;
+					Color ok = Color.Green;
+					listView.Items[index].SubItems[1].ForeColor = ok;
+					listView.Items[index].SubItems[1].Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, (byte)204);
+					listView.EndUpdate();
+				}));
 				
 				m_SuccessCount +=1;
 			}
 			catch (Exception ex)
 			{
 				exception = ex;
-				listView.BeginUpdate();
-				listView.Items[index].SubItems[1].Text = exception.Message;
-				listView.Items[index].UseItemStyleForSubItems = false;
-				Color background = Color.Red;
-				listView.Items[index].SubItems[1].ForeColor = background;
-				listView.EndUpdate();
+
+				// On the window's thread
+				Invoke(new MethodInvoker(delegate
+				{
+					listView.BeginUpdate();
+					listView.Items[index].SubItems[1].Text = exception.Message;
+					listView.Items[index].UseItemStyleForSubItems = false;
+					Color background = Color.Red;
+					listView.Items[index].SubItems[1].ForeColor = background;
+					listView.EndUpdate();
+				}));
 				
 				m_ErrorsCount +=1;
 			}
@@ -698,29 +723,33 @@ namespace RSSPinger
 				streamReader = new StreamReader(webResponse.GetResponseStream());
 				parsedResult = streamReader.ReadToEnd();
 			
-				listView.BeginUpdate();
-				listView.Items[index].UseItemStyleForSubItems = false;
-				listView.Items[index].SubItems[1].Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, (byte)204);
+				// On the window's thread
+				Invoke(new MethodInvoker(delegate
+				{
+					listView.BeginUpdate();
+					listView.Items[index].UseItemStyleForSubItems = false;
+					listView.Items[index].SubItems[1].Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, (byte)204);
 				
-				if (pingInfo.PingMustParse == false)
-				{	
-					if (pingInfo.PingRegex.IsMatch(parsedResult))
-					{
-						Color ok = Color.Green;
-						listView.Items[index].SubItems[1].ForeColor = ok;
-						listView.Items[index].SubItems[1].Text = pingInfo.PingRegex.Match(parsedResult).Groups[pingInfo.PingRegexGroup].Value;
-						m_SuccessCount +=1;
+					if (pingInfo.PingMustParse == false)
+					{	
+						if (pingInfo.PingRegex.IsMatch(parsedResult))
+						{
+							Color ok = Color.Green;
+							listView.Items[index].SubItems[1].ForeColor = ok;
+							listView.Items[index].SubItems[1].Text = pingInfo.PingRegex.Match(parsedResult).Groups[pingInfo.PingRegexGroup].Value;
+							m_SuccessCount +=1;
+						}
+						else
+						{
+							Color warning = Color.Orange;
+							listView.Items[index].SubItems[1].ForeColor = warning;
+							listView.Items[index].SubItems[1].Text = parsedResult;
+							m_WorningsCount +=1;
+						}
 					}
-					else
-					{
-						Color warning = Color.Orange;
-						listView.Items[index].SubItems[1].ForeColor = warning;
-						listView.Items[index].SubItems[1].Text = parsedResult;
-						m_WorningsCount +=1;
-					}
-				}
 			
-				listView.EndUpdate();
+					listView.EndUpdate();
+				}));
 			
 				if (requestStream!=null)
 				{
@@ -740,13 +769,18 @@ namespace RSSPinger
 			catch (Exception ex)
 			{
 				exception = ex;
-				listView.BeginUpdate();
-				listView.Items[index].SubItems[1].Text = exception.Message;
-				listView.Items[index].SubItems[1].Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, (byte)204);
-				listView.Items[index].UseItemStyleForSubItems = false;
-				Color background = Color.Red;
-				listView.Items[index].SubItems[1].ForeColor = background;
-				listView.EndUpdate();
+
+				// On the window's thread
+				Invoke(new MethodInvoker(delegate
+				{
+					listView.BeginUpdate();
+					listView.Items[index].SubItems[1].Text = exception.Message;
+					listView.Items[index].SubItems[1].Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, (byte)204);
+					listView.Items[index].UseItemStyleForSubItems = false;
+					Color background = Color.Red;
+					listView.Items[index].SubItems[1].ForeColor = background;
+					listView.EndUpdate();
+				}));
 				
 				m_ErrorsCount +=1;
 
