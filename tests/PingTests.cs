@@ -15,7 +15,7 @@ namespace RSSPinger.Tests
 		public void StartPingsTheFirstThreeServicesByTheirTypeUnregistered()
 		{
 			MainWindow window = UI.Start(false);
-			ListViewItem feed = FeedsTests.AddFeed(window, "http://a.example/rss", "Local Blog");
+			ListViewItem feed = FeedsTests.AddFeed(window, "http://a.example/rss", "Local & Blog");
 			ListView services = UI.Get<ListView>(window, "listView");
 			ToolStripButton buttonStart = UI.Get<ToolStripButton>(window, "buttonStart");
 			TestSetup.Server.Requests.Clear();
@@ -43,17 +43,17 @@ namespace RSSPinger.Tests
 				answers[i] = services.Items[i].SubItems[1].Text;
 				colors[i] = services.Items[i].SubItems[1].ForeColor;
 			}
-			Assert.AreEqual(new string[] { "Thanks for the ping, Local Blog", "Bad ping", "<p>Queued</p>", "" }, answers);
+			Assert.AreEqual(new string[] { "Thanks for the ping, Local & Blog", "Bad ping", "<p>Queued</p>", "" }, answers);
 			Assert.AreEqual(new Color[] { Color.Green, Color.Red, Color.Orange }, new Color[] { colors[0], colors[1], colors[2] });
 			Assert.AreEqual("1 / 1 / 1", feed.SubItems[2].Text);
 			Assert.AreEqual(DateTime.Now.ToString("yyyy-MM-dd"), feed.SubItems[1].Text.Substring(0, 10));
 
-			// GET with the query, XML-RPC with the title and URL, POST with the body; the fourth is left to the registered
+			// GET with the query, XML-RPC with the title and URL, POST with the body, values encoded; the fourth is left to the registered
 			Assert.AreEqual(3, TestSetup.Server.Requests.Count);
-			Assert.AreEqual("GET /get?url=http://a.example/rss&title=Local+Blog ", TestSetup.Server.Requests[0]);
-			StringAssert.Contains("<methodName>weblogUpdates.ping</methodName><params><param><value><string>Local Blog</string></value></param>" +
+			Assert.AreEqual("GET /get?url=http%3A%2F%2Fa.example%2Frss&title=Local+%26+Blog ", TestSetup.Server.Requests[0]);
+			StringAssert.Contains("<methodName>weblogUpdates.ping</methodName><params><param><value><string>Local &amp; Blog</string></value></param>" +
 				"<param><value><string>http://a.example/rss</string></value></param>", TestSetup.Server.Requests[1]);
-			Assert.AreEqual("POST /post url=http://a.example/rss&name=John", TestSetup.Server.Requests[2]);
+			Assert.AreEqual("POST /post url=http%3A%2F%2Fa.example%2Frss&name=John", TestSetup.Server.Requests[2]);
 
 			UI.Pump(delegate { return UI.Get<bool>(window, "m_Working") == false; });
 			Assert.AreEqual("Start", buttonStart.Text);

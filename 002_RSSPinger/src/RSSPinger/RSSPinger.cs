@@ -805,13 +805,15 @@ namespace RSSPinger
 			string variables = null;
 			
 			variables = pingInfo.PingVariables;
-			variables = variables.Replace("[url]", m_RssUrlInfoList.Url);
-			variables = variables.Replace("[title]", m_RssUrlInfoList.Title);
-			variables = variables.Replace("[site_url]", m_RssUrlInfoList.SiteUrl);
-			variables = variables.Replace("[description]", m_RssUrlInfoList.Description);
-			variables = variables.Replace("[category]", m_RssUrlInfoList.Category);
-			variables = variables.Replace("[mail]", m_RssUrlInfoList.Mail);
-			variables = variables.Replace("[name]", m_RssUrlInfoList.Name);
+			
+			// The values, encoded for a query or a form's body
+			variables = variables.Replace("[url]", WebUtility.UrlEncode(m_RssUrlInfoList.Url));
+			variables = variables.Replace("[title]", WebUtility.UrlEncode(m_RssUrlInfoList.Title));
+			variables = variables.Replace("[site_url]", WebUtility.UrlEncode(m_RssUrlInfoList.SiteUrl));
+			variables = variables.Replace("[description]", WebUtility.UrlEncode(m_RssUrlInfoList.Description));
+			variables = variables.Replace("[category]", WebUtility.UrlEncode(m_RssUrlInfoList.Category));
+			variables = variables.Replace("[mail]", WebUtility.UrlEncode(m_RssUrlInfoList.Mail));
+			variables = variables.Replace("[name]", WebUtility.UrlEncode(m_RssUrlInfoList.Name));
 			
 			// Spaces must be replace with '+'
 			variables = variables.Replace(" ", "+");
