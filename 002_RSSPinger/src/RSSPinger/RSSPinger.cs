@@ -591,16 +591,16 @@ namespace RSSPinger
 			DataKey dataKey = null;
 		
 			dataKey = tagObject as DataKey;
-			m_RssUrlInfoList = new RSSUrlInfo();
-			m_RssUrlInfoList.Url = dataKey.GetString("url", String.Empty);
-			m_RssUrlInfoList.SiteUrl = dataKey.GetString("siteUrl", String.Empty);
-			m_RssUrlInfoList.Title = dataKey.GetString("title", String.Empty);
-			m_RssUrlInfoList.Description = dataKey.GetString("description", String.Empty);
-			m_RssUrlInfoList.Category = dataKey.GetString("category", String.Empty);
-			m_RssUrlInfoList.Name = dataKey.GetString("name", String.Empty);
-			m_RssUrlInfoList.Mail = dataKey.GetString("mail", String.Empty);
+			RSSUrlInfo rssUrlInfo = new RSSUrlInfo();
+			rssUrlInfo.Url = dataKey.GetString("url", String.Empty);
+			rssUrlInfo.SiteUrl = dataKey.GetString("siteUrl", String.Empty);
+			rssUrlInfo.Title = dataKey.GetString("title", String.Empty);
+			rssUrlInfo.Description = dataKey.GetString("description", String.Empty);
+			rssUrlInfo.Category = dataKey.GetString("category", String.Empty);
+			rssUrlInfo.Name = dataKey.GetString("name", String.Empty);
+			rssUrlInfo.Mail = dataKey.GetString("mail", String.Empty);
 
-			return m_RssUrlInfoList;
+			return rssUrlInfo;
 		}
 
 		private void UpdateUrlAndUrlInfo(RSSUrlInfo rssUrlInfo, ListViewItem item)
