@@ -1476,6 +1476,7 @@ namespace RSSPinger
 			}
 			
 			thread = new Thread(new ThreadStart(this.InitializePingInfo));
+			thread.IsBackground = true;
 			thread.Start();
 		}
 		
