@@ -25,7 +25,7 @@ namespace RSSPinger
 		private System.Windows.Forms.ToolStripButton toolStripButtonManual;
 		private List<PingInfo> m_PingInfoStruct;
 		private bool m_Working;
-		private RSSUrlInfo m_RssUrlInfoList;		
+		private RSSUrlInfo m_RssUrlInfo;		
 		private OptionsDialog m_OptionsDialog;
 		private RSSUrlInfoDialog m_RSSUrlInfoDialog;
 		private AboutUsDialog m_AboutUsDialog;
@@ -320,7 +320,7 @@ namespace RSSPinger
 					continue;
 				}
 
-				m_RssUrlInfoList = LoadUrlAndUrlInfo(listViewUrls.Items[urlListId].Tag);
+				m_RssUrlInfo = LoadUrlAndUrlInfo(listViewUrls.Items[urlListId].Tag);
 			
 				int pingStructCount = listView.Items.Count;
 
@@ -387,7 +387,7 @@ namespace RSSPinger
 						switch (m_PingInfoStruct[i].PingType)
 						{
 							case 0:		PingGETServer(m_PingInfoStruct[i], i);		break;
-							case 1:		PingRPSServer(m_PingInfoStruct[i], i);		break;
+							case 1:		PingRPCServer(m_PingInfoStruct[i], i);		break;
 							case 2:		PingPOSTServer(m_PingInfoStruct[i], i);		break;
 						}
 
@@ -630,7 +630,7 @@ namespace RSSPinger
 		#endregion
 
 		#region Pinger
-		private void PingRPSServer(PingInfo pingInfo, int index)
+		private void PingRPCServer(PingInfo pingInfo, int index)
 		{
 			Exception exception = null;
 			string parsedResult = null;
@@ -638,7 +638,7 @@ namespace RSSPinger
 			try
 			{
 				// Send XML request. After that get Responce XML and parse it for erorrs
-				RPCClient.SendRequest(pingInfo.PingUrl, m_RssUrlInfoList.Url, m_RssUrlInfoList.Title);
+				RPCClient.SendRequest(pingInfo.PingUrl, m_RssUrlInfo.Url, m_RssUrlInfo.Title);
 				parsedResult = RPCClient.ParseXml(RPCClient.ResponcedXmlDocument);
 			
 				// On the window's thread
@@ -807,13 +807,13 @@ namespace RSSPinger
 			variables = pingInfo.PingVariables;
 			
 			// The values, encoded for a query or a form's body
-			variables = variables.Replace("[url]", WebUtility.UrlEncode(m_RssUrlInfoList.Url));
-			variables = variables.Replace("[title]", WebUtility.UrlEncode(m_RssUrlInfoList.Title));
-			variables = variables.Replace("[site_url]", WebUtility.UrlEncode(m_RssUrlInfoList.SiteUrl));
-			variables = variables.Replace("[description]", WebUtility.UrlEncode(m_RssUrlInfoList.Description));
-			variables = variables.Replace("[category]", WebUtility.UrlEncode(m_RssUrlInfoList.Category));
-			variables = variables.Replace("[mail]", WebUtility.UrlEncode(m_RssUrlInfoList.Mail));
-			variables = variables.Replace("[name]", WebUtility.UrlEncode(m_RssUrlInfoList.Name));
+			variables = variables.Replace("[url]", WebUtility.UrlEncode(m_RssUrlInfo.Url));
+			variables = variables.Replace("[title]", WebUtility.UrlEncode(m_RssUrlInfo.Title));
+			variables = variables.Replace("[site_url]", WebUtility.UrlEncode(m_RssUrlInfo.SiteUrl));
+			variables = variables.Replace("[description]", WebUtility.UrlEncode(m_RssUrlInfo.Description));
+			variables = variables.Replace("[category]", WebUtility.UrlEncode(m_RssUrlInfo.Category));
+			variables = variables.Replace("[mail]", WebUtility.UrlEncode(m_RssUrlInfo.Mail));
+			variables = variables.Replace("[name]", WebUtility.UrlEncode(m_RssUrlInfo.Name));
 			
 			// Spaces must be replace with '+'
 			variables = variables.Replace(" ", "+");
@@ -1503,17 +1503,17 @@ namespace RSSPinger
 
 			rssUrlInfoDialog = null;
 			item = listViewUrls.SelectedItems[0];
-			m_RssUrlInfoList = LoadUrlAndUrlInfo(item.Tag);
+			m_RssUrlInfo = LoadUrlAndUrlInfo(item.Tag);
 
 			rssUrlInfoDialog = new RSSUrlInfoDialog
 				(
-					m_RssUrlInfoList.Url,
-					m_RssUrlInfoList.SiteUrl,
-					m_RssUrlInfoList.Description,
-					m_RssUrlInfoList.Title,
-					m_RssUrlInfoList.Category,
-					m_RssUrlInfoList.Name,
-					m_RssUrlInfoList.Mail
+					m_RssUrlInfo.Url,
+					m_RssUrlInfo.SiteUrl,
+					m_RssUrlInfo.Description,
+					m_RssUrlInfo.Title,
+					m_RssUrlInfo.Category,
+					m_RssUrlInfo.Name,
+					m_RssUrlInfo.Mail
 				);
 
 			if (rssUrlInfoDialog.ShowDialog(this) != DialogResult.OK)
@@ -1521,10 +1521,10 @@ namespace RSSPinger
 				return;
 			}
 
-			m_RssUrlInfoList = new RSSUrlInfo(rssUrlInfoDialog.Url, rssUrlInfoDialog.Title, rssUrlInfoDialog.SiteUrl, rssUrlInfoDialog.Description, 
+			m_RssUrlInfo = new RSSUrlInfo(rssUrlInfoDialog.Url, rssUrlInfoDialog.Title, rssUrlInfoDialog.SiteUrl, rssUrlInfoDialog.Description, 
 				rssUrlInfoDialog.Category, rssUrlInfoDialog.Name, rssUrlInfoDialog.EMail);
 
-			UpdateUrlAndUrlInfo(m_RssUrlInfoList, item);
+			UpdateUrlAndUrlInfo(m_RssUrlInfo, item);
 		}
 		
 		private void OnClickContextUrlRemove(object sender, System.EventArgs e)
