@@ -256,7 +256,7 @@ namespace RSSPinger
 			// Reset stats
 			ResetStatistics();
 			
-			APIHelpers.SendMsg(this, (int)((value == false) ? PROGRESSBAR_BLOKS_VISIBLE_TRUE : PROGRESSBAR_BLOKS_VISIBLE_FALSE));
+			APIHelpers.SendMsg(this, (value == false) ? PROGRESSBAR_BLOKS_VISIBLE_TRUE : PROGRESSBAR_BLOKS_VISIBLE_FALSE);
 
 			// Button
 			buttonStart.Enabled = true;
@@ -286,12 +286,10 @@ namespace RSSPinger
 				}
 			}
 
-			int retValue = itemsCount 
+			return itemsCount 
 				- m_SuccessCount 
 				- m_ErrorsCount 
 				- m_WorningsCount;
-
-			return retValue;
 		}
 		
 		private int GetCheckedItemsCount()
@@ -382,7 +380,7 @@ namespace RSSPinger
 			
 						m_ProgressBarValue++;
 
-						APIHelpers.SendMsg(this, (int)PROGRESSBAR_BLOKS_VALUE_CHANGED);
+						APIHelpers.SendMsg(this, PROGRESSBAR_BLOKS_VALUE_CHANGED);
 
 						switch (m_PingInfoStruct[i].PingType)
 						{
@@ -540,22 +538,16 @@ namespace RSSPinger
 
 		private bool ValidateUrl(string strUrl)
 		{
-			bool returnValue = s_UrlRegex.IsMatch(strUrl);
-			
-			return returnValue;
+			return s_UrlRegex.IsMatch(strUrl);
 		}
 		#endregion
 
 		#region Other
 		private string GetDomain(string url)
 		{
-			Uri uri = null;
-			
-			uri = new Uri(url);
-			
-			string domain = "http://" + uri.Host;
+			Uri uri = new Uri(url);
 
-			return domain;
+			return "http://" + uri.Host;
 		}
 
 		private string GetNodeText(XmlNode node, string name)
@@ -567,9 +559,7 @@ namespace RSSPinger
 
 		private void SaveUrlAndUrlInfo(RSSUrlInfo rssUrlInfo)
 		{
-			DataKey dataKey = null;
-
-			dataKey = new DataKey();
+			DataKey dataKey = new DataKey();
 			dataKey.SetString("url", rssUrlInfo.Url);
 			dataKey.SetString("siteUrl", rssUrlInfo.SiteUrl);
 			dataKey.SetString("title", rssUrlInfo.Title);
@@ -588,9 +578,7 @@ namespace RSSPinger
 
 		private RSSUrlInfo LoadUrlAndUrlInfo(object tagObject)
 		{
-			DataKey dataKey = null;
-		
-			dataKey = tagObject as DataKey;
+			DataKey dataKey = tagObject as DataKey;
 			RSSUrlInfo rssUrlInfo = new RSSUrlInfo();
 			rssUrlInfo.Url = dataKey.GetString("url", String.Empty);
 			rssUrlInfo.SiteUrl = dataKey.GetString("siteUrl", String.Empty);
@@ -605,9 +593,7 @@ namespace RSSPinger
 
 		private void UpdateUrlAndUrlInfo(RSSUrlInfo rssUrlInfo, ListViewItem item)
 		{
-			DataKey dataKey = null;
-		
-			dataKey = new DataKey();
+			DataKey dataKey = new DataKey();
 			dataKey.SetString("url", rssUrlInfo.Url);
 			dataKey.SetString("siteUrl", rssUrlInfo.SiteUrl);
 			dataKey.SetString("title", rssUrlInfo.Title);
@@ -632,7 +618,6 @@ namespace RSSPinger
 		#region Pinger
 		private void PingRPCServer(PingInfo pingInfo, int index)
 		{
-			Exception exception = null;
 			string parsedResult = null;
 
 			try
@@ -647,8 +632,7 @@ namespace RSSPinger
 					listView.BeginUpdate();
 					listView.Items[index].SubItems[1].Text = parsedResult;
 					listView.Items[index].UseItemStyleForSubItems = false;
-					Color ok = Color.Green;
-					listView.Items[index].SubItems[1].ForeColor = ok;
+					listView.Items[index].SubItems[1].ForeColor = Color.Green;
 					listView.Items[index].SubItems[1].Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, (byte)204);
 					listView.EndUpdate();
 				}));
@@ -657,16 +641,13 @@ namespace RSSPinger
 			}
 			catch (Exception ex)
 			{
-				exception = ex;
-
 				// On the window's thread
 				Invoke(new MethodInvoker(delegate
 				{
 					listView.BeginUpdate();
-					listView.Items[index].SubItems[1].Text = exception.Message;
+					listView.Items[index].SubItems[1].Text = ex.Message;
 					listView.Items[index].UseItemStyleForSubItems = false;
-					Color background = Color.Red;
-					listView.Items[index].SubItems[1].ForeColor = background;
+					listView.Items[index].SubItems[1].ForeColor = Color.Red;
 					listView.EndUpdate();
 				}));
 				
@@ -689,16 +670,9 @@ namespace RSSPinger
 			Stream requestStream = null;
 			WebResponse webResponse = null;
 			StreamReader streamReader = null;
-			webResponse = null;
 			WebRequest webRequest = null;
-			string parsedResult;
+			string parsedResult = null;
 			byte[] postdata;
-
-			parsedResult = null;
-			Exception exception = null;
-			requestStream = null;
-			streamReader = null;
-			webResponse = null;
 
 			try
 			{
@@ -734,15 +708,13 @@ namespace RSSPinger
 					{	
 						if (pingInfo.PingRegex.IsMatch(parsedResult))
 						{
-							Color ok = Color.Green;
-							listView.Items[index].SubItems[1].ForeColor = ok;
+							listView.Items[index].SubItems[1].ForeColor = Color.Green;
 							listView.Items[index].SubItems[1].Text = pingInfo.PingRegex.Match(parsedResult).Groups[pingInfo.PingRegexGroup].Value;
 							m_SuccessCount +=1;
 						}
 						else
 						{
-							Color warning = Color.Orange;
-							listView.Items[index].SubItems[1].ForeColor = warning;
+							listView.Items[index].SubItems[1].ForeColor = Color.Orange;
 							listView.Items[index].SubItems[1].Text = parsedResult;
 							m_WorningsCount +=1;
 						}
@@ -768,17 +740,14 @@ namespace RSSPinger
 			}
 			catch (Exception ex)
 			{
-				exception = ex;
-
 				// On the window's thread
 				Invoke(new MethodInvoker(delegate
 				{
 					listView.BeginUpdate();
-					listView.Items[index].SubItems[1].Text = exception.Message;
+					listView.Items[index].SubItems[1].Text = ex.Message;
 					listView.Items[index].SubItems[1].Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, (byte)204);
 					listView.Items[index].UseItemStyleForSubItems = false;
-					Color background = Color.Red;
-					listView.Items[index].SubItems[1].ForeColor = background;
+					listView.Items[index].SubItems[1].ForeColor = Color.Red;
 					listView.EndUpdate();
 				}));
 				
@@ -802,9 +771,7 @@ namespace RSSPinger
 		
 		private string FormatParameters(PingInfo pingInfo)
 		{
-			string variables = null;
-			
-			variables = pingInfo.PingVariables;
+			string variables = pingInfo.PingVariables;
 			
 			// The values, encoded for a query or a form's body
 			variables = variables.Replace("[url]", WebUtility.UrlEncode(m_RssUrlInfo.Url));
@@ -1462,7 +1429,6 @@ namespace RSSPinger
 		{
 			Thread thread;
 
-			thread = null;
 			for(int i = 0; i < listViewUrls.Items.Count; i++)
 			{
 				if (listViewUrls.Items[i].Text == textBoxFeeds.Text)
@@ -1501,7 +1467,6 @@ namespace RSSPinger
 			RSSUrlInfoDialog rssUrlInfoDialog = null;
 			ListViewItem item = null;
 
-			rssUrlInfoDialog = null;
 			item = listViewUrls.SelectedItems[0];
 			m_RssUrlInfo = LoadUrlAndUrlInfo(item.Tag);
 
