@@ -317,14 +317,9 @@ namespace BELVOVEX.NET
                 // so we dont set nodes with random text and tooltip
                 if (tn.Name != null && tn.Name.Length != 0)
                 {
-                    // Create a new instance
-                    LangDic lang = new LangDic();
-                    if (lang != null)
-                    {
-                        // Set the text if the control isnt null
-                        tn.Text = GetText(tn.Name);
-                        tn.ToolTipText = GetString(tn.Name, "tooltip");
-                    }
+                    // Set the text if the control isnt null
+                    tn.Text = GetText(tn.Name);
+                    tn.ToolTipText = GetString(tn.Name, "tooltip");
                 }
 
                 // Get the children
@@ -355,13 +350,8 @@ namespace BELVOVEX.NET
                 // If the control's name isn't null or empty, set the text
                 if (menuItem.Name != null && menuItem.Name.Length != 0) // so we dont set controls with random text
                 {
-                    // Create a new instance
-                    LangDic lang = new LangDic();
-                    if (lang != null)
-                    {
-                        // Set the text if the control isnt null
-                        menuItem.Text = GetText(menuItem.Name);
-                    }
+                    // Set the text if the control isnt null
+                    menuItem.Text = GetText(menuItem.Name);
                 }
 
                 // Get the children
@@ -540,20 +530,15 @@ namespace BELVOVEX.NET
                 }
                 else
                 {
-                    // Create a new instance
-                    LangDic lang = new LangDic();
-                    if (lang != null)
+                    // Get the text
+                    tip = GetString(control.Name, "tooltip");
+                    if (string.IsNullOrEmpty(tip)) // Don't set a blank tooltip
                     {
-                        // Get the text
-                        tip = GetString(control.Name, "tooltip");
-                        if (string.IsNullOrEmpty(tip)) // Don't set a blank tooltip
-                        {
-                        }
-                        else
-                        {
-                            // Set the tooltip
-                            toolTip.SetToolTip(control, tip);
-                        }
+                    }
+                    else
+                    {
+                        // Set the tooltip
+                        toolTip.SetToolTip(control, tip);
                     }
                 }
             }
@@ -585,7 +570,7 @@ namespace BELVOVEX.NET
             StringDictionary sd = m_MainDic[itemName];
 
             // Get the text
-            string text = sd["text"];
+            string text = sd[m_StrText];
             if (!string.IsNullOrEmpty(text))
             {
                 // Return what we found
@@ -610,7 +595,7 @@ namespace BELVOVEX.NET
             StringDictionary sdDefault = m_DefaultDic[itemName];
 
             // Get the text
-            string textDefault = sdDefault["text"];
+            string textDefault = sdDefault[m_StrText];
             if (!string.IsNullOrEmpty(textDefault))
             {
                 // Return what we found
