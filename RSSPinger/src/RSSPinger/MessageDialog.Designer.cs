@@ -18,8 +18,7 @@ namespace RSSPinger {
 
 
         public static DialogResult Show(string message, EMessageType messageType, EMessageImage messageImage, IWin32Window owner) {
-            MessageDialog form = null;
-            form = new MessageDialog(message, messageType, messageImage);
+            MessageDialog form = new MessageDialog(message, messageType, messageImage);
             try {
                 return form.ShowDialog(owner);
             }
@@ -31,8 +30,7 @@ namespace RSSPinger {
         }
 
         public static DialogResult Show(string message, EMessageType messageType, EMessageImage messageImage) {
-            MessageDialog form = null;
-            form = new MessageDialog(message, messageType, messageImage);
+            MessageDialog form = new MessageDialog(message, messageType, messageImage);
             try {
                 return form.ShowDialog();
             }

@@ -51,8 +51,7 @@ namespace RSSPinger {
         private static RegisterForm m_This;
         public static RegisterForm This {
             get {
-                RegisterForm retVal = m_This;
-                return retVal;
+                return m_This;
             }
         }
 
