@@ -3,7 +3,6 @@ namespace RSSPinger {
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     partial class MessageDialog : Form {
@@ -140,7 +139,7 @@ namespace RSSPinger {
         ///   Eliminar todos los recursos que se estén utilizando.
         /// </summary>
         /// <param name="disposing"> true si los recursos administrados se deben eliminar; false en caso contrario, false. </param>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+        protected override void Dispose(bool disposing) {
             if (!disposing) {
                 base.Dispose(false);
                 return;

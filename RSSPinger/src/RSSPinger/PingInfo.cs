@@ -1,5 +1,4 @@
 using System.Text.RegularExpressions;
-using System.Runtime.InteropServices;
 
 namespace RSSPinger
 {
@@ -15,7 +14,7 @@ namespace RSSPinger
         int m_PingType;
         bool m_PingMustParse;
 
-        public PingInfo(string pingServerName, string pingUrl, string pingVariable, Regex pingRegex, int pingRegexGroup, int pingType, [MarshalAs(UnmanagedType.U1)] bool pingMustParse, Regex pingErrorRegex)
+        public PingInfo(string pingServerName, string pingUrl, string pingVariable, Regex pingRegex, int pingRegexGroup, int pingType, bool pingMustParse, Regex pingErrorRegex)
         {
             m_PingServerName = pingServerName;
             m_PingUrl = pingUrl;
@@ -34,6 +33,6 @@ namespace RSSPinger
         public Regex PingErrorRegex { get { return m_PingErrorRegex; } set { m_PingErrorRegex = value; } }
         public int PingRegexGroup { get { return m_PingRegexGroup; } set { m_PingRegexGroup = value; } }
         public int PingType { get { return m_PingType; } set { m_PingType = value; } }
-        public bool PingMustParse { [return: MarshalAs(UnmanagedType.U1)] get { return m_PingMustParse; } [param: MarshalAs(UnmanagedType.U1)] set { m_PingMustParse = value; } }
+        public bool PingMustParse { get { return m_PingMustParse; } set { m_PingMustParse = value; } }
     }
 }
