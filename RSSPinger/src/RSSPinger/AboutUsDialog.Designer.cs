@@ -13,11 +13,11 @@ namespace RSSPinger
 		private System.Windows.Forms.Label labelDistributor;
 		private System.Windows.Forms.PictureBox pictureBoxDistrib;
 		private System.Windows.Forms.Label labelAboutHomePage;
-		private System.Windows.Forms.LinkLabel linkLabel3;
+		private System.Windows.Forms.LinkLabel linkLabelHomePage;
 		private System.Windows.Forms.Label labelAboutDevHomePage;
-		private System.Windows.Forms.LinkLabel linkLabel2;
+		private System.Windows.Forms.LinkLabel linkLabelDevHomePage;
 		private System.Windows.Forms.Label labelAboutSupportMail;
-		private System.Windows.Forms.LinkLabel linkLabel1;
+		private System.Windows.Forms.LinkLabel linkLabelSupportMail;
 		private System.Windows.Forms.PictureBox pictureBoxGallalia;
 		private System.Windows.Forms.Label labelCopyrightLogo;
 		private ES.Controls.ESButton buttonOK;
@@ -46,11 +46,11 @@ namespace RSSPinger
 			this.labelDistributor = new System.Windows.Forms.Label();
 			this.pictureBoxDistrib = new System.Windows.Forms.PictureBox();
 			this.labelAboutHomePage = new System.Windows.Forms.Label();
-			this.linkLabel3 = new System.Windows.Forms.LinkLabel();
+			this.linkLabelHomePage = new System.Windows.Forms.LinkLabel();
 			this.labelAboutDevHomePage = new System.Windows.Forms.Label();
-			this.linkLabel2 = new System.Windows.Forms.LinkLabel();
+			this.linkLabelDevHomePage = new System.Windows.Forms.LinkLabel();
 			this.labelAboutSupportMail = new System.Windows.Forms.Label();
-			this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+			this.linkLabelSupportMail = new System.Windows.Forms.LinkLabel();
 			this.pictureBoxGallalia = new System.Windows.Forms.PictureBox();
 			this.labelCopyrightLogo = new System.Windows.Forms.Label();
 			this.buttonOK = new ES.Controls.ESButton();
@@ -136,18 +136,18 @@ namespace RSSPinger
 			this.labelAboutHomePage.Text = "Home Page:";
 			this.labelAboutHomePage.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// linkLabel3
+			// linkLabelHomePage
 			// 
-			this.linkLabel3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-			this.linkLabel3.BackColor = System.Drawing.Color.Transparent;
-			this.linkLabel3.Location = new System.Drawing.Point(198, 262);
-			this.linkLabel3.Name = "linkLabel3";
-			this.linkLabel3.Size = new System.Drawing.Size(163, 23);
-			this.linkLabel3.TabIndex = 23;
-			this.linkLabel3.TabStop = true;
-			this.linkLabel3.Text = "http://product-home.example";
-			this.linkLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.linkLabel3.Click += new System.EventHandler(this.OnClickProductHomePage);
+			this.linkLabelHomePage.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+			this.linkLabelHomePage.BackColor = System.Drawing.Color.Transparent;
+			this.linkLabelHomePage.Location = new System.Drawing.Point(198, 262);
+			this.linkLabelHomePage.Name = "linkLabelHomePage";
+			this.linkLabelHomePage.Size = new System.Drawing.Size(163, 23);
+			this.linkLabelHomePage.TabIndex = 23;
+			this.linkLabelHomePage.TabStop = true;
+			this.linkLabelHomePage.Text = "http://product-home.example";
+			this.linkLabelHomePage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.linkLabelHomePage.Click += new System.EventHandler(this.OnClickProductHomePage);
 			// 
 			// labelAboutDevHomePage
 			// 
@@ -160,18 +160,18 @@ namespace RSSPinger
 			this.labelAboutDevHomePage.Text = "Домашняя страница разработчика:";
 			this.labelAboutDevHomePage.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// linkLabel2
+			// linkLabelDevHomePage
 			// 
-			this.linkLabel2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-			this.linkLabel2.BackColor = System.Drawing.Color.Transparent;
-			this.linkLabel2.Location = new System.Drawing.Point(196, 285);
-			this.linkLabel2.Name = "linkLabel2";
-			this.linkLabel2.Size = new System.Drawing.Size(165, 23);
-			this.linkLabel2.TabIndex = 25;
-			this.linkLabel2.TabStop = true;
-			this.linkLabel2.Text = "http://www.vendor.example";
-			this.linkLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.linkLabel2.Click += new System.EventHandler(this.OnClickDeveloperHomePage);
+			this.linkLabelDevHomePage.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+			this.linkLabelDevHomePage.BackColor = System.Drawing.Color.Transparent;
+			this.linkLabelDevHomePage.Location = new System.Drawing.Point(196, 285);
+			this.linkLabelDevHomePage.Name = "linkLabelDevHomePage";
+			this.linkLabelDevHomePage.Size = new System.Drawing.Size(165, 23);
+			this.linkLabelDevHomePage.TabIndex = 25;
+			this.linkLabelDevHomePage.TabStop = true;
+			this.linkLabelDevHomePage.Text = "http://www.vendor.example";
+			this.linkLabelDevHomePage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.linkLabelDevHomePage.Click += new System.EventHandler(this.OnClickDeveloperHomePage);
 			// 
 			// labelAboutSupportMail
 			// 
@@ -184,18 +184,18 @@ namespace RSSPinger
 			this.labelAboutSupportMail.Text = "Support email:";
 			this.labelAboutSupportMail.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// linkLabel1
+			// linkLabelSupportMail
 			// 
-			this.linkLabel1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-			this.linkLabel1.BackColor = System.Drawing.Color.Transparent;
-			this.linkLabel1.Location = new System.Drawing.Point(198, 308);
-			this.linkLabel1.Name = "linkLabel1";
-			this.linkLabel1.Size = new System.Drawing.Size(163, 23);
-			this.linkLabel1.TabIndex = 27;
-			this.linkLabel1.TabStop = true;
-			this.linkLabel1.Text = "support@vendor.example";
-			this.linkLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.linkLabel1.Click += new System.EventHandler(this.OnClickEmailUs);
+			this.linkLabelSupportMail.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+			this.linkLabelSupportMail.BackColor = System.Drawing.Color.Transparent;
+			this.linkLabelSupportMail.Location = new System.Drawing.Point(198, 308);
+			this.linkLabelSupportMail.Name = "linkLabelSupportMail";
+			this.linkLabelSupportMail.Size = new System.Drawing.Size(163, 23);
+			this.linkLabelSupportMail.TabIndex = 27;
+			this.linkLabelSupportMail.TabStop = true;
+			this.linkLabelSupportMail.Text = "support@vendor.example";
+			this.linkLabelSupportMail.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.linkLabelSupportMail.Click += new System.EventHandler(this.OnClickEmailUs);
 			// 
 			// pictureBoxGallalia
 			// 
@@ -255,11 +255,11 @@ namespace RSSPinger
 			this.Controls.Add(this.buttonOK);
 			this.Controls.Add(this.labelCopyrightLogo);
 			this.Controls.Add(this.pictureBoxGallalia);
-			this.Controls.Add(this.linkLabel1);
+			this.Controls.Add(this.linkLabelSupportMail);
 			this.Controls.Add(this.labelAboutSupportMail);
-			this.Controls.Add(this.linkLabel2);
+			this.Controls.Add(this.linkLabelDevHomePage);
 			this.Controls.Add(this.labelAboutDevHomePage);
-			this.Controls.Add(this.linkLabel3);
+			this.Controls.Add(this.linkLabelHomePage);
 			this.Controls.Add(this.labelAboutHomePage);
 			this.Controls.Add(this.pictureBoxDistrib);
 			this.Controls.Add(this.labelDistributor);

@@ -40,9 +40,9 @@ namespace RSSPinger
 			{
 				labelRegisterKey.Text = BELVOVEX.NET.LangDic.GetText("notRegistredProd");
 			}
-			linkLabel3.Text = "http://product-home.example";
-			linkLabel2.Text = "http://www.vendor.example";
-			linkLabel1.Text = "support@vendor.example";
+			linkLabelHomePage.Text = "http://product-home.example";
+			linkLabelDevHomePage.Text = "http://www.vendor.example";
+			linkLabelSupportMail.Text = "support@vendor.example";
 		}
 		private void OnClickProductHomePage(object sender, EventArgs e)
 		{
