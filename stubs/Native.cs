@@ -1,6 +1,6 @@
 // Stand-ins for the native C++ runtime and native protection types and functions that Module1.cs
 // and std/NativeCppObject.cs name, so that those files compile into RSSPinger as they are.
-// No job of the program calls them.
+// Nothing in the program calls them.
 using System;
 using System.Runtime.InteropServices;
 
