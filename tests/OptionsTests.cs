@@ -79,5 +79,33 @@ namespace RSSPinger.Tests
 			Assert.IsNull(WebRequest.DefaultWebProxy);
 			window.Close();
 		}
+
+		[Test]
+		public void ProxyWithNoAddressGoesDirectAndTheProgramStartsAgain()
+		{
+			MainWindow window = UI.Start(false);
+			Exception error = null;
+			UI.OnDialog<OptionsDialog>(delegate (OptionsDialog dialog)
+			{
+				UI.Get<CheckBox>(dialog, "checkBoxUseProxy").Checked = true;
+				UI.Get<TextBox>(dialog, "textBoxProxyAddress").Text = String.Empty;
+				try
+				{
+					UI.Get<Button>(dialog, "buttonOK").PerformClick();
+				}
+				catch (Exception ex)
+				{
+					error = ex;
+				}
+			});
+			UI.Get<ToolStripButton>(window, "buttonOptions").PerformClick();
+			window.Close();
+			Assert.IsNull(error);
+			Assert.IsNull(WebRequest.DefaultWebProxy);
+
+			window = UI.Start(true);
+			Assert.IsTrue(window.Visible);
+			window.Close();
+		}
 	}
 }

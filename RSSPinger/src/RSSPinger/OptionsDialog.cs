@@ -13,12 +13,13 @@ namespace RSSPinger
 			LangDic.ApplyLanguageForm(this, null);
 		}
 
-		// Apply the proxy of the settings to the program's web requests
+		// Apply the proxy of the settings, when it has an address, to the program's web requests
 		public void ApplayProxy()
 		{
 			DataKey settings = Settings.RootKey;
 
-			if (settings.GetString("useProxy", Boolean.FalseString) == Boolean.TrueString)
+			if (settings.GetString("useProxy", Boolean.FalseString) == Boolean.TrueString
+				&& settings.GetString("proxyAddress", String.Empty) != String.Empty)
 			{
 				WebRequest.DefaultWebProxy = new WebProxy(settings.GetString("proxyAddress", String.Empty), 
 					Int32.Parse(settings.GetString("proxyPort", "8080")));
