@@ -309,6 +309,28 @@ namespace RSSPinger
 		#endregion
 
 		#region Threads methods
+		// Reports on the window's thread that the user stopped the ping of that feed
+		private void ShowPingStoppedByUser(int urlListId)
+		{
+			Invoke(new MethodInvoker(delegate
+			{
+				labelStatus.Text = LangDic.GetText("str_PingStopedByUser");
+
+				// Today date
+				listViewUrls.Items[urlListId].SubItems[1].Text = 
+					DateTime.Now.ToString(TODAY_DATE_FORMAT);
+
+				listViewUrls.Items[urlListId].SubItems[2].Text = 
+					String.Format( LangDic.GetText("str_PingWasStopedByUser"), 
+					m_SuccessCount, 
+					m_ErrorsCount,
+					GetSkippedItemsCount());
+
+				// Enable controls
+				EnableControls(true);
+			}));
+		}
+
 		private void PingProcess()
 		{
 			for(int urlListId = 0; urlListId < listViewUrls.Items.Count; urlListId++)
@@ -332,25 +354,7 @@ namespace RSSPinger
 					// stop
 					if (m_Working == false)
 					{
-						// On the window's thread
-						Invoke(new MethodInvoker(delegate
-						{
-							labelStatus.Text = LangDic.GetText("str_PingStopedByUser");
-
-							// Today date
-							listViewUrls.Items[urlListId].SubItems[1].Text = 
-								DateTime.Now.ToString(TODAY_DATE_FORMAT);
-
-							listViewUrls.Items[urlListId].SubItems[2].Text = 
-								String.Format( LangDic.GetText("str_PingWasStopedByUser"), 
-								m_SuccessCount, 
-								m_ErrorsCount,
-								GetSkippedItemsCount());
-
-							// Enable controls
-							EnableControls(true);
-						}));
-			
+						ShowPingStoppedByUser(urlListId);
 						return;
 					}
 
@@ -397,25 +401,7 @@ namespace RSSPinger
 						// stop
 						if (m_Working == false) 
 						{
-							// On the window's thread
-							Invoke(new MethodInvoker(delegate
-							{
-								labelStatus.Text = LangDic.GetText("str_PingStopedByUser");
-
-								// Today date
-								listViewUrls.Items[urlListId].SubItems[1].Text = 
-									DateTime.Now.ToString(TODAY_DATE_FORMAT);
-			
-								listViewUrls.Items[urlListId].SubItems[2].Text = 
-									String.Format( LangDic.GetText("str_PingWasStopedByUser"), 
-									m_SuccessCount, 
-									m_ErrorsCount,
-									GetSkippedItemsCount());
-
-								// Enable controls
-								EnableControls(true);
-							}));
-			
+							ShowPingStoppedByUser(urlListId);
 							return;
 						}
 					}
