@@ -17,11 +17,11 @@ namespace RSSPinger
 		public void ApplayProxy()
 		{
 			DataKey settings = Settings.RootKey;
+			string address = settings.GetString("proxyAddress", String.Empty);
 
-			if (settings.GetString("useProxy", Boolean.FalseString) == Boolean.TrueString
-				&& settings.GetString("proxyAddress", String.Empty) != String.Empty)
+			if (settings.GetString("useProxy", Boolean.FalseString) == Boolean.TrueString && address != String.Empty)
 			{
-				WebRequest.DefaultWebProxy = new WebProxy(settings.GetString("proxyAddress", String.Empty), 
+				WebRequest.DefaultWebProxy = new WebProxy(address, 
 					Int32.Parse(settings.GetString("proxyPort", "8080")));
 			}
 			else
